@@ -1,0 +1,195 @@
+using UnityEngine;
+using UnityEngine.UI;
+
+/// <summary>
+/// Colours one makeup slot while a matching colour tool stays in contact. Which slot this instance
+/// is gets decided by exact position match with the positions stored in Start.
+/// </summary>
+public class FaceMakeUpController : MonoBehaviour
+{
+    /// <summary>
+    /// Shared by all instances. The right-side lash, shade and blush all raise alphavalueMin. The
+    /// left side, lips and both brows raise alphavalueMin1. Colouring one slot therefore starts the
+    /// next slot of its group at a higher alpha.
+    /// </summary>
+    public static float alphavalueMax = 1;
+    public static float alphavalueMin = 0;
+    public static float alphavalueMin1 = 0;
+    public Image eyelashR;
+    public Image eyelashL;
+    public Image eyeshadeR;
+    public Image eyeshadeL;
+    public Image faceblushR;
+    public Image faceblushL;
+    public Image lipsfront;
+    public Image eyebrowR;
+    public Image eyebrowL;
+
+    Vector2 eyelashRight, eyelashLeft, eyeshadeRight, eyeshadeLeft, faceblushRight, faceblushLeft, lipF, eybrowR, eybrowL;
+    public static bool lashR,lashL,shadeR,shadeL,blushR,blushL,lip,ebrowR,ebrowL;
+
+    private void Start()
+    {
+        eyelashRight = eyelashR.transform.position;
+        eyelashLeft = eyelashL.transform.position;
+        eyeshadeRight = eyeshadeR.transform.position;
+        eyeshadeLeft = eyeshadeL.transform.position;
+        faceblushRight = faceblushR.transform.position;
+        faceblushLeft = faceblushL.transform.position;
+        lipF = lipsfront.transform.position;
+        eybrowR = eyebrowR.transform.position;
+        eybrowL = eyebrowL.transform.position;
+    }
+    /// <summary>
+    /// Runs every physics step while a tool touches, adding 0.05 alpha each step. Twenty steps from
+    /// 0 reach full alpha, and the value is not clamped beyond that.
+    /// </summary>
+    private void OnCollisionStay2D(Collision2D col2d)
+    {
+        string tagname = col2d.gameObject.tag;
+        Vector2 bullet = transform.position;
+
+        // Any lash colour counts. The colour itself comes from elsewhere, and this only fades the
+        // slot in.
+        if (tagname == "bluelash" || tagname == "brownlash" || tagname == "greenlash" || tagname == "magntalash" || tagname == "redlash")
+        {
+            if (bullet == eyelashRight)
+            {
+                Debug.Log("Collision Detect");
+
+                alphavalueMin += 0.05f;
+
+                Color slider = eyelashR.color;
+                slider.a = alphavalueMin;
+                eyelashR.color = slider;
+                // The static done flag is set on the first step of contact, not when the slot
+                // reaches full alpha.
+                lashR = true;
+            }
+
+
+        }
+        if (tagname == "bluelash" || tagname == "brownlash" || tagname == "greenlash" || tagname == "magntalash" || tagname == "redlash")
+        {
+            if (bullet == eyelashLeft)
+            {
+                Debug.Log("Collision Detect");
+
+                alphavalueMin1 += 0.05f;
+
+                Color slider = eyelashL.color;
+                slider.a = alphavalueMin1;
+                eyelashL.color = slider;
+                lashL = true;
+            }
+        }
+        if (tagname == "goldenshade" || tagname == "greenshade" || tagname == "magnetshade" || tagname == "redshade")
+        {
+            if (bullet == eyeshadeRight)
+            {
+                Debug.Log("Collision Detect");
+
+                alphavalueMin += 0.05f;
+
+                Color slider = eyeshadeR.color;
+                slider.a = alphavalueMin;
+                eyeshadeR.color = slider;
+                shadeR = true;
+            }
+
+
+        }
+        if (tagname == "goldenshade" || tagname == "greenshade" || tagname == "magnetshade" || tagname == "redshade")
+        {
+            if (bullet == eyeshadeLeft)
+            {
+                Debug.Log("Collision Detect");
+
+                alphavalueMin1 += 0.05f;
+
+                Color slider = eyeshadeL.color;
+                slider.a = alphavalueMin1;
+                eyeshadeL.color = slider;
+                shadeL = true;
+            }
+        }
+        if (tagname == "goldenblush" || tagname == "greenblush" || tagname == "pinkblush" || tagname == "redblush")
+        {
+            if (bullet == faceblushRight)
+            {
+                Debug.Log("Collision Detect");
+
+                alphavalueMin += 0.05f;
+
+                Color slider = faceblushR.color;
+                slider.a = alphavalueMin;
+                faceblushR.color = slider;
+                blushR = true;
+            }
+
+
+        }
+        if (tagname == "goldenblush" || tagname == "greenblush" || tagname == "pinkblush" || tagname == "redblush")
+        {
+            if (bullet == faceblushLeft)
+            {
+                Debug.Log("Collision Detect");
+
+                alphavalueMin1 += 0.05f;
+
+                Color slider = faceblushL.color;
+                slider.a = alphavalueMin1;
+                faceblushL.color = slider;
+                blushL = true;
+            }
+        }
+        // The lips use the left-side counter, so brows or left-side makeup done earlier shorten
+        // the lip fade.
+        if (tagname=="goldlip"|| tagname=="orangelip" || tagname=="redlip"|| tagname=="bluelip" || tagname=="magentlip" || tagname=="pinklip" || tagname=="purplelip")
+        {
+            if (bullet == lipF)
+            {
+                Debug.Log("Collision Detect");
+
+                alphavalueMin1 += 0.05f;
+
+                Color slider = lipsfront.color;
+                slider.a = alphavalueMin1;
+                lipsfront.color = slider;
+                lip = true;
+            }
+
+
+        }
+        if (tagname == "brownbrow" || tagname == "purplebrow" || tagname == "redbrow" || tagname == "bluebrow" || tagname == "yellowbrow" || tagname == "greenbrow")
+        {
+            if (bullet == eybrowR)
+            {
+                Debug.Log("Collision Detect");
+
+                alphavalueMin1 += 0.05f;
+
+                Color slider = eyebrowR.color;
+                slider.a = alphavalueMin1;
+                eyebrowR.color = slider;
+                ebrowR = true;
+            }
+        }
+        if (tagname == "brownbrow" || tagname == "purplebrow" || tagname == "redbrow" || tagname == "bluebrow" || tagname == "yellowbrow" || tagname == "greenbrow")
+        {
+            if (bullet == eybrowL)
+            {
+                Debug.Log("Collision Detect");
+
+                alphavalueMin1 += 0.05f;
+
+                Color slider = eyebrowL.color;
+                slider.a = alphavalueMin1;
+                eyebrowL.color = slider;
+                ebrowL = true;
+            }
+
+
+        }
+    }
+}
