@@ -63,7 +63,7 @@ public class Level2Controller : MonoBehaviour
         {
             backbtn.SetActive(false);
             nxtbtn.SetActive(false);
-            panel5.SetActive(false);
+            panel6.SetActive(false);
             donebtn.SetActive(true);
             finlbtn.SetActive(false);
             undobtn.SetActive(false);

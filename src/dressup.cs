@@ -256,6 +256,7 @@ public class dressup : MonoBehaviour
         btn_ok.SetActive(false);
         DoneButton.SetActive(false);
         Homebtn.SetActive(true);
+        ScreenShot.SetActive(true);
         btn_back.SetActive(false);
         // Only the dress flag is cleared. FixedUpdate cannot reshow Done until a dress is picked
         // again.

@@ -56,6 +56,7 @@ public class DressupTests : GameTest
         Assert.Contains("interstitial 1", Run("click dressup btn_done"));
         Assert.False(Active("DoneButton"));
         Assert.True(Active("Homebtn"));
+        Assert.True(Active("ScreenShot"));
         Assert.Contains("scene mainmenu", Run("click dressup Home"));
         Host.Load("Game Play");
         Assert.Contains("scene mainmenu", Run("click dressup Back"));

@@ -19,7 +19,7 @@ public class Level2Tests : GameTest
         Assert.True(Active("panel1"));
         Assert.False(Active("panel2"));
         Run("click Level2Controller Nextbtnn");
-        foreach (string hidden in new[] { "nxtbtn", "backbtn", "finlbtn", "undobtn" })
+        foreach (string hidden in new[] { "nxtbtn", "backbtn", "finlbtn", "undobtn", "panel6" })
             Assert.False(Active(hidden));
         Assert.True(Active("donebtn"));
         Assert.Contains("scene LevelSelection", Run("click Level2Controller finishbtn"));
