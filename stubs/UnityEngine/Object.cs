@@ -11,7 +11,7 @@ namespace UnityEngine
         public string name;
 
         /// <summary>
-        /// Makes a copy named "<name>(Clone)" at that position, with the original's tag and state.
+        /// Makes a copy named after the original with "(Clone)" added, at that position, with the original's tag and state.
         /// </summary>
         public static GameObject Instantiate(GameObject original, Vector3 position, Quaternion rotation)
         {

@@ -112,7 +112,7 @@ namespace UnityEngine
         static readonly System.Random numbers = new System.Random();
 
         /// <summary>
-        /// A whole number with min <= n < max.
+        /// A whole number from min up to, not including, max.
         /// </summary>
         public static int Range(int min, int max)
         {
