@@ -25,7 +25,7 @@ public class DressupTests : GameTest
         {
             "Dressup dresspenel DressChange dress Dress Mainpenel",
             "hair hairpenel HairChange hairgirl hairs Mainpenel",
-            "makeuppen Makeuppenel btn_eyesshodowpen eyesshodowpenel Makeuppenel Makeuppenel",
+            "makeuppen Makeuppenel",
             "btn_eyesshodowpen eyesshodowpenel eyesshadowchange eyesShadow eyesshadow Makeuppenel",
             "btn_lipspenel lipspenel Lipschange lipschange lips Makeuppenel",
             "btn_lenspenel lenspenel Lenschange lensImage lens Makeuppenel",
