@@ -83,7 +83,7 @@ public static class Host
             Console.WriteLine("no scene " + scene);
             return;
         }
-        foreach (GameObject old in UnityEngine.Object.FindObjectsOfType(typeof(GameObject)))
+        foreach (GameObject old in Objects())
             UnityEngine.Object.Destroy(old, 0);
         Time.Advance(0);
         held = null;
@@ -152,7 +152,7 @@ public static class Host
 
     static GameObject Find(string name, bool make)
     {
-        GameObject found = UnityEngine.Object.FindObjectsOfType(typeof(GameObject)).Cast<GameObject>().FirstOrDefault(obj => obj.name == name);
+        GameObject found = Objects().FirstOrDefault(obj => obj.name == name);
         if (found != null || !make)
             return found;
         // Each object is tagged with its own name and sits where no other object sits.
@@ -171,6 +171,11 @@ public static class Host
     static IEnumerable<FieldInfo> Fields(Type script)
     {
         return script.GetFields(BindingFlags.Public | BindingFlags.Instance | BindingFlags.DeclaredOnly);
+    }
+
+    static GameObject[] Objects()
+    {
+        return UnityEngine.Object.FindObjectsOfType(typeof(GameObject)).Cast<GameObject>().ToArray();
     }
 
     static MonoBehaviour[] Scripts()
@@ -308,7 +313,7 @@ public static class Host
 
     static void Show(string[] names)
     {
-        GameObject[] shown = names.Length > 0 ? names.Select(Find).ToArray() : UnityEngine.Object.FindObjectsOfType(typeof(GameObject)).Cast<GameObject>().ToArray();
+        GameObject[] shown = names.Length > 0 ? names.Select(Find).ToArray() : Objects();
         for (int i = 0; i < shown.Length; i++)
         {
             GameObject obj = shown[i];
