@@ -138,14 +138,15 @@ public class FaceChangeController : MonoBehaviour
             girlsoap = true;
             abc=abc+0.5f;
             slidmake.value = abc;
-            // Reached after thirty soap hits from zero (30 × 0.5). abc itself is not cleared, only
-            // the slider display is set back to 0.
+            // Reached after thirty soap hits from zero (30 × 0.5). abc and the slider display are
+            // set back to 0, so the next step counts from zero.
             if (slidmake.value == 15)
             {
                 // The particle copy is destroyed after one second, so bursts do not pile up.
                 GameObject par=Instantiate(particl, girlface.transform.position, Quaternion.identity);
                 Destroy(par, 1f);
                 soapy = true;
+                abc = 0;
                 slidmake.value = 0;
             }
 
@@ -168,6 +169,7 @@ public class FaceChangeController : MonoBehaviour
                 slidmake.value = abc;
                 if (slidmake.value == 15)
                 {
+                    abc = 0;
                     slidmake.value = 0;
                 }
             
@@ -214,6 +216,7 @@ public class FaceChangeController : MonoBehaviour
             if (slidmake.value==15)
             {
                 pnkbrush = true;
+                abc = 0;
                 slidmake.value = 0;
             }
 
@@ -232,6 +235,7 @@ public class FaceChangeController : MonoBehaviour
             slidmake.value = abc;
             if (slidmake.value == 15)
             {
+                abc = 0;
                 slidmake.value = 0;
             }
 
@@ -266,6 +270,7 @@ public class FaceChangeController : MonoBehaviour
             {
                 grnbrush = true;
                 soapy = true;
+                abc = 0;
                 slidmake.value = 0;
             }
 

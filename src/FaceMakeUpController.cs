@@ -8,9 +8,9 @@ using UnityEngine.UI;
 public class FaceMakeUpController : MonoBehaviour
 {
     /// <summary>
-    /// Shared by all instances. The right-side lash, shade and blush all raise alphavalueMin. The
-    /// left side, lips and both brows raise alphavalueMin1. Colouring one slot therefore starts the
-    /// next slot of its group at a higher alpha.
+    /// Shared by all instances. The right-side lash, shade, blush and brow all raise alphavalueMin.
+    /// The left side and lips raise alphavalueMin1. Each drag starts both at 0, so the two slots
+    /// that one tool colours fade in apart.
     /// </summary>
     public static float alphavalueMax = 1;
     public static float alphavalueMin = 0;
@@ -143,8 +143,7 @@ public class FaceMakeUpController : MonoBehaviour
                 blushL = true;
             }
         }
-        // The lips use the left-side counter, so brows or left-side makeup done earlier shorten
-        // the lip fade.
+        // The lips use the left-side counter, which the lip drag starts at 0 like every other.
         if (tagname=="goldlip"|| tagname=="orangelip" || tagname=="redlip"|| tagname=="bluelip" || tagname=="magentlip" || tagname=="pinklip" || tagname=="purplelip")
         {
             if (bullet == lipF)
@@ -167,10 +166,10 @@ public class FaceMakeUpController : MonoBehaviour
             {
                 Debug.Log("Collision Detect");
 
-                alphavalueMin1 += 0.05f;
+                alphavalueMin += 0.05f;
 
                 Color slider = eyebrowR.color;
-                slider.a = alphavalueMin1;
+                slider.a = alphavalueMin;
                 eyebrowR.color = slider;
                 ebrowR = true;
             }

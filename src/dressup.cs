@@ -125,7 +125,7 @@ public class dressup : MonoBehaviour
         Makeuppenel.SetActive(true);
         btn_back.SetActive(false);
         Backtomain.SetActive(true);
-        GameObject parti = Instantiate(particals, eyesShadow.transform.position, Quaternion.identity);
+        GameObject parti = Instantiate(particals, lipschange.transform.position, Quaternion.identity);
         Destroy(parti, 1.5f);
         add += 1;
     }

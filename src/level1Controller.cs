@@ -142,6 +142,8 @@ public class level1Controller : MonoBehaviour
             Color temp1 = girlfc.color;
             temp1.a = 1;
             girlfc.color = temp1;
+            soapface.SetActive(true);
+            redmask.SetActive(false);
             panel3.SetActive(false);
             panel2.SetActive(true);
         }

@@ -16,7 +16,10 @@ public class Level1Tests : GameTest
         Assert.Equal("greenmask", Sprite("soap"));
         Run("click level1Controller Backbtn");
         Assert.Equal("redmaskk", Sprite("soap"));
-        Run("click level1Controller Nextbtn", "click level1Controller Nextbtn", "click level1Controller Nextbtn");
+        Run("click level1Controller Backbtn");
+        Assert.True(Active("soapface"));
+        Assert.False(Active("redmask"));
+        Run("click level1Controller Nextbtn", "click level1Controller Nextbtn", "click level1Controller Nextbtn", "click level1Controller Nextbtn");
         Assert.True(Active("panel6"));
         Assert.True(Active("finlbtn"));
         Assert.False(Active("nxtbtn"));
@@ -50,6 +53,7 @@ public class Level1Tests : GameTest
         Run("touch girlface shower");
         Assert.Equal(0.05f, Image("girlface").color.a, 3);
         Assert.Equal(0.95f, Image("girldust").color.a, 3);
+        Assert.Equal(0.5f, slider.value);
 
         Run("click level1Controller Nextbtn", "touch girlface pinkbrush");
         Assert.Equal(0.95f, Image("girlface").color.a, 3);

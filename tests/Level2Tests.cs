@@ -43,6 +43,14 @@ public class Level2Tests : GameTest
     }
 
     [Fact]
+    public void EachBrowFadesInFromNothing()
+    {
+        Run("drag DragAndDropBrow bluebrow", "touch eyebrowR bluebrow 20", "touch eyebrowL bluebrow");
+        Assert.Equal(1f, Image("eyebrowR").color.a, 3);
+        Assert.Equal(0.05f, Image("eyebrowL").color.a, 3);
+    }
+
+    [Fact]
     public void LensPanelSetsBothEyesWithSteam()
     {
         Run("click eyesController SetFromPanel 3");
