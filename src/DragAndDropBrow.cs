@@ -72,7 +72,6 @@ public class DragAndDropBrow : MonoBehaviour,IBeginDragHandler,IDragHandler ,IEn
 
 	public void OnDrag(PointerEventData eventData)
 	{
-		Vector3 worldPos = Camera.main.ScreenToWorldPoint(Input.mousePosition);
 		Vector3 v = Input.mousePosition;
 		// ScreenToWorldPoint uses z as the distance from the camera. With a perspective camera, z
 		// 0 would return the camera's own position.

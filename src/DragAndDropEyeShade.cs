@@ -55,7 +55,6 @@ public class DragAndDropEyeShade : MonoBehaviour,IBeginDragHandler,IDragHandler 
 
 	public void OnDrag(PointerEventData eventData)
 	{
-		Vector3 worldPos = Camera.main.ScreenToWorldPoint(Input.mousePosition);
 		Vector3 v = Input.mousePosition;
 		v.z = 10.0f;
 

@@ -58,7 +58,6 @@ public class DragAndDropFaceblush : MonoBehaviour,IBeginDragHandler,IDragHandler
 	
 	public void OnDrag(PointerEventData eventData)
 	{
-		Vector3 worldPos = Camera.main.ScreenToWorldPoint(Input.mousePosition);
 		Vector3 v = Input.mousePosition;
 		// z 10 sets the swatch's depth in front of the camera for the screen-to-world conversion.
 		v.z = 10.0f;

@@ -70,7 +70,6 @@ public class DragAndDropLevel2 : MonoBehaviour,IBeginDragHandler,IDragHandler ,I
 
 	public void OnDrag(PointerEventData eventData)
 	{
-		Vector3 worldPos = Camera.main.ScreenToWorldPoint(Input.mousePosition);
 		Vector3 v = Input.mousePosition;
 		// 10 is the distance in front of the camera at which the swatch follows the pointer.
 		v.z = 10.0f;

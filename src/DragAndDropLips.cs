@@ -66,7 +66,6 @@ public class DragAndDropLips : MonoBehaviour,IBeginDragHandler,IDragHandler ,IEn
 
 	public void OnDrag(PointerEventData eventData)
 	{
-		Vector3 worldPos = Camera.main.ScreenToWorldPoint(Input.mousePosition);
 		Vector3 v = Input.mousePosition;
 		v.z = 10.0f;
 

@@ -54,7 +54,6 @@ public class DragAndDroplevel3 : MonoBehaviour,IBeginDragHandler,IDragHandler ,I
 
 	public void OnDrag(PointerEventData eventData)
 	{
-		Vector3 worldPos = Camera.main.ScreenToWorldPoint(Input.mousePosition);
 		Vector3 v = Input.mousePosition;
 		v.z = 10.0f;
 

@@ -261,7 +261,7 @@ public class dressup : MonoBehaviour
         // Only the dress flag is cleared. FixedUpdate cannot reshow Done until a dress is picked
         // again.
         dressupfinal = false;
-        GameObject fnlpar = Instantiate(particals1, Final.transform.position, Quaternion.identity);
+        Instantiate(particals1, Final.transform.position, Quaternion.identity);
     }
     public void Screen()
     {
