@@ -183,17 +183,17 @@ public class FaceChangeController : MonoBehaviour
             // static, so it stays set for every instance.
             if (bullet == pimple1)
             {
-                pimplefirst.GetComponent<Image>().overrideSprite = pimpler;
+                pimplefirst.overrideSprite = pimpler;
                 pim1 = true;
             }
             if (bullet == pimple2)
             {
-                pimplesecond.GetComponent<Image>().overrideSprite = pimpler;
+                pimplesecond.overrideSprite = pimpler;
                 pim2 = true;
             }
             if (bullet == pimple3)
             {
-                pimplethird.GetComponent<Image>().overrideSprite = pimpler;
+                pimplethird.overrideSprite = pimpler;
                 pim3 = true;
             }
 
@@ -283,13 +283,13 @@ public class FaceChangeController : MonoBehaviour
                 // the trim animation plays once per hit.
                 anim.enabled = true;
                 Invoke("animDisable", 0.5f);
-                eyebrowR.GetComponent<Image>().enabled = false;
+                eyebrowR.enabled = false;
             }
             if (bullet == eybrowL)
             {
                 anim.enabled = true;
                 Invoke("animDisable", 0.5f);
-                eyebrowL.GetComponent<Image>().enabled = false;
+                eyebrowL.enabled = false;
             }
 
         }

@@ -69,7 +69,7 @@ public class dressup : MonoBehaviour
     public void DressChange(int dressno)
     {
         dressupfinal = true;
-        dress.GetComponent<Image>().overrideSprite = Dress[dressno];
+        dress.overrideSprite = Dress[dressno];
         Debug.Log(dressupfinal);
         // voiceover must not be empty. Random.Range with int bounds excludes the upper bound, so
         // an empty array gives index 0 and throws.
@@ -87,7 +87,7 @@ public class dressup : MonoBehaviour
     public void HairChange(int hireno)
     {
         hairfinal = true;
-        hairgirl.GetComponent<Image>().overrideSprite = hairs[hireno];
+        hairgirl.overrideSprite = hairs[hireno];
         Debug.Log(hairfinal);
         hairpenel.SetActive(false);
         source.PlayOneShot(voiceover[Random.Range(0, voiceover.Length)]);
@@ -102,7 +102,7 @@ public class dressup : MonoBehaviour
     {
         eyesfinal = true;
         Debug.Log(eyesfinal);
-        eyesShadow.GetComponent<Image>().overrideSprite = eyesshadow[eyesshadowint];
+        eyesShadow.overrideSprite = eyesshadow[eyesshadowint];
         source.PlayOneShot(voiceover[Random.Range(0, voiceover.Length)]);
         eyesshodowpenel.SetActive(false);
         Makeuppenel.SetActive(true);
@@ -119,7 +119,7 @@ public class dressup : MonoBehaviour
     {
         lipsfinal = true;
         Debug.Log(lipsfinal);
-        lipschange.GetComponent<Image>().overrideSprite = lips[lipschangeint];
+        lipschange.overrideSprite = lips[lipschangeint];
         source.PlayOneShot(voiceover[Random.Range(0, voiceover.Length)]);
         lipspenel.SetActive(false);
         Makeuppenel.SetActive(true);
@@ -134,7 +134,7 @@ public class dressup : MonoBehaviour
     {
         lensfinal = true;
         Debug.Log(lensfinal);
-        lensImage.GetComponent<Image>().overrideSprite = lens[lenschangeint];
+        lensImage.overrideSprite = lens[lenschangeint];
         source.PlayOneShot(voiceover[Random.Range(0, voiceover.Length)]);
         lenspenel.SetActive(false);
         Makeuppenel.SetActive(true);
@@ -148,7 +148,7 @@ public class dressup : MonoBehaviour
     {
         blushesfinal = true;
         Debug.Log(blushesfinal);
-        blush.GetComponent<Image>().overrideSprite = blushes[blushchangeint];
+        blush.overrideSprite = blushes[blushchangeint];
         source.PlayOneShot(voiceover[Random.Range(0, voiceover.Length)]);
         blushespenel.SetActive(false);
         Makeuppenel.SetActive(true);

@@ -95,7 +95,7 @@ public class level1Controller : MonoBehaviour
         }
         if (panelCounter == 3)
         {
-            soap.GetComponent<Image>().overrideSprite = greenmask;
+            soap.overrideSprite = greenmask;
             Color temp2 = girlfc.color;
             temp2.a = 1.0f;
             girlfc.color = temp2;
@@ -154,7 +154,7 @@ public class level1Controller : MonoBehaviour
             girlfc.color = temp1;
             // Step 3 swapped this sprite to greenmask, so going back to step 2 puts the red mask
             // back.
-            soap.GetComponent<Image>().overrideSprite = redmaskk;
+            soap.overrideSprite = redmaskk;
             soapface.SetActive(false);
             redmask.SetActive(true);
             cucr.SetActive(false);
@@ -164,7 +164,7 @@ public class level1Controller : MonoBehaviour
         }
         if (panelCounter == 3)
         {
-            soap.GetComponent<Image>().overrideSprite = greenmask;
+            soap.overrideSprite = greenmask;
             panel5.SetActive(false);
             panel4.SetActive(true);
         }
