@@ -85,34 +85,34 @@ public class FaceChangeController : MonoBehaviour
     private void OnCollisionStay2D(Collision2D col2d)
     {
         string tagname = col2d.gameObject.tag;
-        Vector2 bullet=transform.position;
+        Vector2 position=transform.position;
         if (tagname == "cotton")
         {
            
                 // Only an instance sitting exactly at the first pimple's stored position reacts.
                 // Instances on other parts skip this branch.
-                if (bullet == pimple1 && pim1==true)
+                if (position == pimple1 && pim1==true)
                 {
                     // This shares MaxalphaLevel with the soap and brush face fade. Wiping here
                     // also lowers the value those steps resume from.
                     MaxalphaLevel -= 0.05f;
-                    Color slider = pimplefirst.color;
-                    slider.a = MaxalphaLevel;
-                    pimplefirst.color = slider;
+                    Color color = pimplefirst.color;
+                    color.a = MaxalphaLevel;
+                    pimplefirst.color = color;
                 }
-                if (bullet == pimple2 && pim2==true)
+                if (position == pimple2 && pim2==true)
                 {
                     MaxalphaLevel1 -= 0.05f;
-                    Color slider = pimplesecond.color;
-                    slider.a = MaxalphaLevel1;
-                    pimplesecond.color = slider;
+                    Color color = pimplesecond.color;
+                    color.a = MaxalphaLevel1;
+                    pimplesecond.color = color;
                 }
-                if (bullet == pimple3 && pim3 == true)
+                if (position == pimple3 && pim3 == true)
                 {
                     MaxalphaLevel2 -= 0.05f;
-                    Color slider = pimplethird.color;
-                    slider.a = MaxalphaLevel2;
-                    pimplethird.color = slider;
+                    Color color = pimplethird.color;
+                    color.a = MaxalphaLevel2;
+                    pimplethird.color = color;
                 }
             
 
@@ -121,19 +121,19 @@ public class FaceChangeController : MonoBehaviour
     private void OnCollisionEnter2D(Collision2D col2d)
     {
         string tagname = col2d.gameObject.tag;
-        Vector2 bullet = transform.position;
+        Vector2 position = transform.position;
 
         // Only hits while soapy is still false count. At 15 the particle burst plays once and
         // soapy is set, which blocks further soap hits.
-        if (tagname == "soap" && bullet == giface && soapy == false)
+        if (tagname == "soap" && position == giface && soapy == false)
         {
             Debug.Log("Collision Detect");
 
             MaxalphaLevel -= 0.05f;
 
-            Color slider = girlface.color;
-            slider.a = MaxalphaLevel;
-            girlface.color = slider;
+            Color color = girlface.color;
+            color.a = MaxalphaLevel;
+            girlface.color = color;
             // Unlocks the shower step, which requires girlsoap.
             girlsoap = true;
             abc=abc+0.5f;
@@ -153,18 +153,18 @@ public class FaceChangeController : MonoBehaviour
         }
         // The shower only works after soap or a brush has set girlsoap. It raises the face alpha
         // from MinalphaLevel1 while fading the dust by the same 0.05.
-        if (tagname == "shower" && bullet == giface && girlsoap==true)
+        if (tagname == "shower" && position == giface && girlsoap==true)
         {
            
                 Debug.Log("Collision Detect");
                 MinalphaLevel1 += 0.05f;
                 MaxalphaLevel1 -= 0.05f;
-                Color slider = girlface.color;
-                slider.a = MinalphaLevel1;
-                girlface.color = slider;
-                Color slider1 = girldust.color;
-                slider1.a = MaxalphaLevel1;
-                girldust.color = slider1;
+                Color color = girlface.color;
+                color.a = MinalphaLevel1;
+                girlface.color = color;
+                Color dustColor = girldust.color;
+                dustColor.a = MaxalphaLevel1;
+                girldust.color = dustColor;
                 abc = abc + 0.5f;
                 slidmake.value = abc;
                 if (slidmake.value == 15)
@@ -181,17 +181,17 @@ public class FaceChangeController : MonoBehaviour
 
             // Swaps in the cut pimple sprite and arms the cotton wipe for that pimple. The flag is
             // static, so it stays set for every instance.
-            if (bullet == pimple1)
+            if (position == pimple1)
             {
                 pimplefirst.overrideSprite = pimpler;
                 pim1 = true;
             }
-            if (bullet == pimple2)
+            if (position == pimple2)
             {
                 pimplesecond.overrideSprite = pimpler;
                 pim2 = true;
             }
-            if (bullet == pimple3)
+            if (position == pimple3)
             {
                 pimplethird.overrideSprite = pimpler;
                 pim3 = true;
@@ -202,13 +202,13 @@ public class FaceChangeController : MonoBehaviour
         }
         // Pink brush fades the face like soap and sets both girlsoap and girlpink. This lets
         // either shower branch follow. It stops counting once pnkbrush is set at 15.
-        if (tagname == "pinkbrush" && bullet == giface && pnkbrush==false)
+        if (tagname == "pinkbrush" && position == giface && pnkbrush==false)
         {
             MaxalphaLevel -= 0.05f;
 
-            Color slider = girlface.color;
-            slider.a = MaxalphaLevel;
-            girlface.color = slider;
+            Color color = girlface.color;
+            color.a = MaxalphaLevel;
+            girlface.color = color;
             girlsoap = true;
             abc = abc + 0.5f;
             slidmake.value = abc;
@@ -223,14 +223,14 @@ public class FaceChangeController : MonoBehaviour
         }
         // Only raises the face alpha. Unlike the other shower branch, it leaves the dust layer
         // untouched.
-        if (tagname == "shower1" && bullet == giface && girlpink==true)
+        if (tagname == "shower1" && position == giface && girlpink==true)
         {
             Debug.Log("Collision Detect");
             MinalphaLevel1 += 0.05f;
 
-            Color slider = girlface.color;
-            slider.a = MinalphaLevel1;
-            girlface.color = slider;
+            Color color = girlface.color;
+            color.a = MinalphaLevel1;
+            girlface.color = color;
             abc = abc + 0.5f;
             slidmake.value = abc;
             if (slidmake.value == 15)
@@ -242,26 +242,26 @@ public class FaceChangeController : MonoBehaviour
         }
         if(tagname=="cucumber")
         {
-            if (bullet == leftey)
+            if (position == leftey)
             {
                 cucL.SetActive(true);
             }
         }
         if (tagname == "cucumber")
         {
-            if (bullet == rightey)
+            if (position == rightey)
             {
                 cucR.SetActive(true);
             }
         }
         // Completing the green brush also sets soapy, which closes the soap step as well.
-        if (tagname == "greenbrush" && bullet == giface && grnbrush == false)
+        if (tagname == "greenbrush" && position == giface && grnbrush == false)
         {
             MaxalphaLevel -= 0.05f;
 
-            Color slider = girlface.color;
-            slider.a = MaxalphaLevel;
-            girlface.color = slider;
+            Color color = girlface.color;
+            color.a = MaxalphaLevel;
+            girlface.color = color;
             girlsoap = true;
             girlpink = true;
             abc = abc + 0.5f;
@@ -277,7 +277,7 @@ public class FaceChangeController : MonoBehaviour
         }
         if (tagname == "eyebrow")
             {
-            if (bullet == eybrowR)
+            if (position == eybrowR)
             {
                 // Turns the animator on for half a second. animDisable then switches it off, so
                 // the trim animation plays once per hit.
@@ -285,7 +285,7 @@ public class FaceChangeController : MonoBehaviour
                 Invoke("animDisable", 0.5f);
                 eyebrowR.enabled = false;
             }
-            if (bullet == eybrowL)
+            if (position == eybrowL)
             {
                 anim.enabled = true;
                 Invoke("animDisable", 0.5f);
@@ -297,7 +297,7 @@ public class FaceChangeController : MonoBehaviour
         {
             // The per-eye flag makes the curler run only once for each eye. Both eyes hide the
             // same ImageR, and the shared curlershow call restores it after 1.7 s.
-            if (bullet == rightey && eyelashecutR==false)
+            if (position == rightey && eyelashecutR==false)
             {
                 
                 imgcurler.SetActive(true);
@@ -309,7 +309,7 @@ public class FaceChangeController : MonoBehaviour
                 eyelashecutR = true;
 
             }
-            if (bullet == leftey && eyelashecutL==false)
+            if (position == leftey && eyelashecutL==false)
             {
                 imgcurlerL.SetActive(true);
                 ImageR.enabled = false;
@@ -320,21 +320,21 @@ public class FaceChangeController : MonoBehaviour
         }
         if (tagname == "makeup" )
         {
-            if (bullet == giface)
+            if (position == giface)
             {
                 // Draws on MaxalphaLevel1, the same value as the shower dust fade and the second
                 // pimple. Earlier steps change where this fade begins.
                 MaxalphaLevel1 -= 0.05f;
 
-                Color slider = faceblackHead.color;
-                slider.a = MaxalphaLevel1;
-                faceblackHead.color = slider;
+                Color color = faceblackHead.color;
+                color.a = MaxalphaLevel1;
+                faceblackHead.color = color;
             }
             
         }
         if (tagname == "nosestrip" )
         {
-            if (bullet == giface)
+            if (position == giface)
             {
                 nosstrip.SetActive(true);
             }

@@ -47,21 +47,21 @@ public class FaceMakeUpController : MonoBehaviour
     private void OnCollisionStay2D(Collision2D col2d)
     {
         string tagname = col2d.gameObject.tag;
-        Vector2 bullet = transform.position;
+        Vector2 position = transform.position;
 
         // Any lash colour counts. The colour itself comes from elsewhere, and this only fades the
         // slot in.
         if (tagname == "bluelash" || tagname == "brownlash" || tagname == "greenlash" || tagname == "magntalash" || tagname == "redlash")
         {
-            if (bullet == eyelashRight)
+            if (position == eyelashRight)
             {
                 Debug.Log("Collision Detect");
 
                 alphavalueMin += 0.05f;
 
-                Color slider = eyelashR.color;
-                slider.a = alphavalueMin;
-                eyelashR.color = slider;
+                Color color = eyelashR.color;
+                color.a = alphavalueMin;
+                eyelashR.color = color;
                 // The static done flag is set on the first step of contact, not when the slot
                 // reaches full alpha.
                 lashR = true;
@@ -71,29 +71,29 @@ public class FaceMakeUpController : MonoBehaviour
         }
         if (tagname == "bluelash" || tagname == "brownlash" || tagname == "greenlash" || tagname == "magntalash" || tagname == "redlash")
         {
-            if (bullet == eyelashLeft)
+            if (position == eyelashLeft)
             {
                 Debug.Log("Collision Detect");
 
                 alphavalueMin1 += 0.05f;
 
-                Color slider = eyelashL.color;
-                slider.a = alphavalueMin1;
-                eyelashL.color = slider;
+                Color color = eyelashL.color;
+                color.a = alphavalueMin1;
+                eyelashL.color = color;
                 lashL = true;
             }
         }
         if (tagname == "goldenshade" || tagname == "greenshade" || tagname == "magnetshade" || tagname == "redshade")
         {
-            if (bullet == eyeshadeRight)
+            if (position == eyeshadeRight)
             {
                 Debug.Log("Collision Detect");
 
                 alphavalueMin += 0.05f;
 
-                Color slider = eyeshadeR.color;
-                slider.a = alphavalueMin;
-                eyeshadeR.color = slider;
+                Color color = eyeshadeR.color;
+                color.a = alphavalueMin;
+                eyeshadeR.color = color;
                 shadeR = true;
             }
 
@@ -101,29 +101,29 @@ public class FaceMakeUpController : MonoBehaviour
         }
         if (tagname == "goldenshade" || tagname == "greenshade" || tagname == "magnetshade" || tagname == "redshade")
         {
-            if (bullet == eyeshadeLeft)
+            if (position == eyeshadeLeft)
             {
                 Debug.Log("Collision Detect");
 
                 alphavalueMin1 += 0.05f;
 
-                Color slider = eyeshadeL.color;
-                slider.a = alphavalueMin1;
-                eyeshadeL.color = slider;
+                Color color = eyeshadeL.color;
+                color.a = alphavalueMin1;
+                eyeshadeL.color = color;
                 shadeL = true;
             }
         }
         if (tagname == "goldenblush" || tagname == "greenblush" || tagname == "pinkblush" || tagname == "redblush")
         {
-            if (bullet == faceblushRight)
+            if (position == faceblushRight)
             {
                 Debug.Log("Collision Detect");
 
                 alphavalueMin += 0.05f;
 
-                Color slider = faceblushR.color;
-                slider.a = alphavalueMin;
-                faceblushR.color = slider;
+                Color color = faceblushR.color;
+                color.a = alphavalueMin;
+                faceblushR.color = color;
                 blushR = true;
             }
 
@@ -131,30 +131,30 @@ public class FaceMakeUpController : MonoBehaviour
         }
         if (tagname == "goldenblush" || tagname == "greenblush" || tagname == "pinkblush" || tagname == "redblush")
         {
-            if (bullet == faceblushLeft)
+            if (position == faceblushLeft)
             {
                 Debug.Log("Collision Detect");
 
                 alphavalueMin1 += 0.05f;
 
-                Color slider = faceblushL.color;
-                slider.a = alphavalueMin1;
-                faceblushL.color = slider;
+                Color color = faceblushL.color;
+                color.a = alphavalueMin1;
+                faceblushL.color = color;
                 blushL = true;
             }
         }
         // The lips use the left-side counter, which the lip drag starts at 0 like every other.
         if (tagname=="goldlip"|| tagname=="orangelip" || tagname=="redlip"|| tagname=="bluelip" || tagname=="magentlip" || tagname=="pinklip" || tagname=="purplelip")
         {
-            if (bullet == lipF)
+            if (position == lipF)
             {
                 Debug.Log("Collision Detect");
 
                 alphavalueMin1 += 0.05f;
 
-                Color slider = lipsfront.color;
-                slider.a = alphavalueMin1;
-                lipsfront.color = slider;
+                Color color = lipsfront.color;
+                color.a = alphavalueMin1;
+                lipsfront.color = color;
                 lip = true;
             }
 
@@ -162,29 +162,29 @@ public class FaceMakeUpController : MonoBehaviour
         }
         if (tagname == "brownbrow" || tagname == "purplebrow" || tagname == "redbrow" || tagname == "bluebrow" || tagname == "yellowbrow" || tagname == "greenbrow")
         {
-            if (bullet == eybrowR)
+            if (position == eybrowR)
             {
                 Debug.Log("Collision Detect");
 
                 alphavalueMin += 0.05f;
 
-                Color slider = eyebrowR.color;
-                slider.a = alphavalueMin;
-                eyebrowR.color = slider;
+                Color color = eyebrowR.color;
+                color.a = alphavalueMin;
+                eyebrowR.color = color;
                 ebrowR = true;
             }
         }
         if (tagname == "brownbrow" || tagname == "purplebrow" || tagname == "redbrow" || tagname == "bluebrow" || tagname == "yellowbrow" || tagname == "greenbrow")
         {
-            if (bullet == eybrowL)
+            if (position == eybrowL)
             {
                 Debug.Log("Collision Detect");
 
                 alphavalueMin1 += 0.05f;
 
-                Color slider = eyebrowL.color;
-                slider.a = alphavalueMin1;
-                eyebrowL.color = slider;
+                Color color = eyebrowL.color;
+                color.a = alphavalueMin1;
+                eyebrowL.color = color;
                 ebrowL = true;
             }
 

@@ -40,11 +40,11 @@ public class HaitCuttingController : MonoBehaviour
     private void OnCollisionStay2D(Collision2D col2d)
     {
         string tagname = col2d.gameObject.tag;
-        Vector2 bullet = transform.position;
+        Vector2 position = transform.position;
 
         // The black tint and defaulthair last only during contact. OnCollisionExit2D turns the
         // hair red and clears the flag.
-        if (tagname=="water" && bullet==hairfront)
+        if (tagname=="water" && position==hairfront)
         {
             hair1.color = Color.black;
             defaulthair = true;
@@ -53,7 +53,7 @@ public class HaitCuttingController : MonoBehaviour
         // counts for the whole group.
         if (tagname == "haircutter" )
         {
-            if (bullet==hairfrontlaye1|| bullet == hairfrontlaye2|| bullet == hairfrontlaye3)
+            if (position==hairfrontlaye1|| position == hairfrontlaye2|| position == hairfrontlaye3)
             {
                 hairfrontlayer1.color = Color.black;
                 hairfrontlayer2.color = Color.black;
@@ -63,7 +63,7 @@ public class HaitCuttingController : MonoBehaviour
         }
         if (tagname == "haircutter")
         {
-            if (bullet == hairfrontlaye1 || bullet == hairfrontlaye2 || bullet == hairfrontlaye3)
+            if (position == hairfrontlaye1 || position == hairfrontlaye2 || position == hairfrontlaye3)
             {
                 // front2 needs the second-layer flag from DragAndDroplevel3. Without it, only
                 // front1 is set for the same touch.
@@ -80,7 +80,7 @@ public class HaitCuttingController : MonoBehaviour
         // needs secndlayerleft.
         if (tagname == "haircutter")
         {
-            if (bullet == hairfrontlaye1left || bullet == hairfrontlaye2left || bullet == hairfrontlaye3left)
+            if (position == hairfrontlaye1left || position == hairfrontlaye2left || position == hairfrontlaye3left)
             {
                 
                     hairfrontlayer1left.color = Color.black;
@@ -92,7 +92,7 @@ public class HaitCuttingController : MonoBehaviour
         }
         if (tagname == "haircutter")
         {
-            if (bullet == hairfrontlaye1left || bullet == hairfrontlaye2left || bullet == hairfrontlaye3left)
+            if (position == hairfrontlaye1left || position == hairfrontlaye2left || position == hairfrontlaye3left)
             {
                 if (DragAndDroplevel3.secndlayerleft == true)
                 {
@@ -113,16 +113,16 @@ public class HaitCuttingController : MonoBehaviour
     private void OnCollisionExit2D(Collision2D col2d)
     {
         string tagname = col2d.gameObject.tag;
-        Vector2 bullet = transform.position;
+        Vector2 position = transform.position;
 
-        if (tagname == "water" && bullet == hairfront)
+        if (tagname == "water" && position == hairfront)
         {
             hair1.color = Color.red;
             defaulthair = false;
         }
         if (tagname == "haircutter")
         {
-            if (bullet == hairfrontlaye1 || bullet == hairfrontlaye2 || bullet == hairfrontlaye3)
+            if (position == hairfrontlaye1 || position == hairfrontlaye2 || position == hairfrontlaye3)
             {
                 hairfrontlayer1.color = Color.red;
                 hairfrontlayer2.color = Color.red;
@@ -133,7 +133,7 @@ public class HaitCuttingController : MonoBehaviour
         // Clears front2 whether or not secndlayer was true, so front2 never outlives the contact.
         if (tagname == "haircutter")
         {
-            if (bullet == hairfrontlaye1 || bullet == hairfrontlaye2 || bullet == hairfrontlaye3)
+            if (position == hairfrontlaye1 || position == hairfrontlaye2 || position == hairfrontlaye3)
             {
                 
                     hairfrontlayer1.color = Color.red;
@@ -145,7 +145,7 @@ public class HaitCuttingController : MonoBehaviour
         }
         if (tagname == "haircutter")
         {
-            if (bullet == hairfrontlaye1left || bullet == hairfrontlaye2left || bullet == hairfrontlaye3left)
+            if (position == hairfrontlaye1left || position == hairfrontlaye2left || position == hairfrontlaye3left)
             {
 
                 hairfrontlayer1left.color = Color.red;

@@ -76,9 +76,9 @@ public class level1Controller : MonoBehaviour
         if (panelCounter == 1)
         {
             // Brings the face back to fully opaque in case a step left it faded.
-            Color temp1 = girlfc.color;
-            temp1.a = 1.0f;
-            girlfc.color = temp1;
+            Color color = girlfc.color;
+            color.a = 1.0f;
+            girlfc.color = color;
             soapface.SetActive(true);
             redmask.SetActive(false);
             panel1.SetActive(false);
@@ -96,17 +96,17 @@ public class level1Controller : MonoBehaviour
         if (panelCounter == 3)
         {
             soap.overrideSprite = greenmask;
-            Color temp2 = girlfc.color;
-            temp2.a = 1.0f;
-            girlfc.color = temp2;
+            Color color = girlfc.color;
+            color.a = 1.0f;
+            girlfc.color = color;
             panel3.SetActive(false);
             panel4.SetActive(true);
         }
         if (panelCounter == 4)
         {
-            Color temp3 = girlfc.color;
-            temp3.a = 1.0f;
-            girlfc.color = temp3;
+            Color color = girlfc.color;
+            color.a = 1.0f;
+            girlfc.color = color;
             cucr.SetActive(false);
             cucl.SetActive(false);
             panel4.SetActive(false);
@@ -139,9 +139,9 @@ public class level1Controller : MonoBehaviour
         }
         if (panelCounter == 1)
         {
-            Color temp1 = girlfc.color;
-            temp1.a = 1;
-            girlfc.color = temp1;
+            Color color = girlfc.color;
+            color.a = 1;
+            girlfc.color = color;
             soapface.SetActive(true);
             redmask.SetActive(false);
             panel3.SetActive(false);
@@ -149,9 +149,9 @@ public class level1Controller : MonoBehaviour
         }
         if (panelCounter == 2)
         {
-            Color temp1 = girlfc.color;
-            temp1.a = 1;
-            girlfc.color = temp1;
+            Color color = girlfc.color;
+            color.a = 1;
+            girlfc.color = color;
             // Step 3 swapped this sprite to greenmask, so going back to step 2 puts the red mask
             // back.
             soap.overrideSprite = redmaskk;
