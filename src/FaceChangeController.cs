@@ -43,7 +43,7 @@ public class FaceChangeController : MonoBehaviour
     /// Progress value pushed into slidmake. Each counted hit adds 0.5, so thirty hits give 15, the
     /// value the steps check for. 0.5 is exact in float, so the equality test can be met.
     /// </summary>
-    public static float abc;
+    public static float progress;
     public GameObject cucR,cucL,eyeLshL,eyeLshR,nosstrip;
     public static bool girlsoap,girlpink,girlgreen,soapy,pim1,pim2,pim3,pnkbrush,grnbrush;
     public bool eyelashecutR, eyelashecutL;
@@ -136,17 +136,17 @@ public class FaceChangeController : MonoBehaviour
             girlface.color = color;
             // Unlocks the shower step, which requires girlsoap.
             girlsoap = true;
-            abc=abc+0.5f;
-            slidmake.value = abc;
-            // Reached after thirty soap hits from zero (30 × 0.5). abc and the slider display are
-            // set back to 0, so the next step counts from zero.
+            progress=progress+0.5f;
+            slidmake.value = progress;
+            // Reached after thirty soap hits from zero (30 × 0.5). progress and the slider display
+            // are set back to 0, so the next step counts from zero.
             if (slidmake.value == 15)
             {
                 // The particle copy is destroyed after one second, so bursts do not pile up.
                 GameObject par=Instantiate(particl, girlface.transform.position, Quaternion.identity);
                 Destroy(par, 1f);
                 soapy = true;
-                abc = 0;
+                progress = 0;
                 slidmake.value = 0;
             }
 
@@ -165,11 +165,11 @@ public class FaceChangeController : MonoBehaviour
                 Color dustColor = girldust.color;
                 dustColor.a = MaxalphaLevel1;
                 girldust.color = dustColor;
-                abc = abc + 0.5f;
-                slidmake.value = abc;
+                progress = progress + 0.5f;
+                slidmake.value = progress;
                 if (slidmake.value == 15)
                 {
-                    abc = 0;
+                    progress = 0;
                     slidmake.value = 0;
                 }
             
@@ -210,13 +210,13 @@ public class FaceChangeController : MonoBehaviour
             color.a = MaxalphaLevel;
             girlface.color = color;
             girlsoap = true;
-            abc = abc + 0.5f;
-            slidmake.value = abc;
+            progress = progress + 0.5f;
+            slidmake.value = progress;
             girlpink = true;
             if (slidmake.value==15)
             {
                 pnkbrush = true;
-                abc = 0;
+                progress = 0;
                 slidmake.value = 0;
             }
 
@@ -231,11 +231,11 @@ public class FaceChangeController : MonoBehaviour
             Color color = girlface.color;
             color.a = MinalphaLevel1;
             girlface.color = color;
-            abc = abc + 0.5f;
-            slidmake.value = abc;
+            progress = progress + 0.5f;
+            slidmake.value = progress;
             if (slidmake.value == 15)
             {
-                abc = 0;
+                progress = 0;
                 slidmake.value = 0;
             }
 
@@ -264,13 +264,13 @@ public class FaceChangeController : MonoBehaviour
             girlface.color = color;
             girlsoap = true;
             girlpink = true;
-            abc = abc + 0.5f;
-            slidmake.value = abc;
+            progress = progress + 0.5f;
+            slidmake.value = progress;
             if (slidmake.value == 15)
             {
                 grnbrush = true;
                 soapy = true;
-                abc = 0;
+                progress = 0;
                 slidmake.value = 0;
             }
 
@@ -346,8 +346,8 @@ public class FaceChangeController : MonoBehaviour
     }
 
     /// <summary>
-    /// Restores the face and dust levels only. MaxalphaLevel2, abc and the static flags keep their
-    /// values.
+    /// Restores the face and dust levels only. MaxalphaLevel2, progress and the static flags keep
+    /// their values.
     /// </summary>
     public void resetValues()
     {

@@ -69,7 +69,7 @@ public class level1Controller : MonoBehaviour
         FaceChangeController.pnkbrush = false;
         FaceChangeController.grnbrush = false;
         FaceChangeController.soapy = false;
-        FaceChangeController.abc = 0.0f;
+        FaceChangeController.progress = 0.0f;
         // The counter is raised before the checks, so only the branch for the step being entered
         // runs. Nothing caps it here; Update hides nxtbtn from step 5 on.
         panelCounter = panelCounter + 1;
@@ -127,7 +127,7 @@ public class level1Controller : MonoBehaviour
         FaceChangeController.pnkbrush = false;
         FaceChangeController.grnbrush = false;
         FaceChangeController.soapy = false;
-        FaceChangeController.abc = 0.0f;
+        FaceChangeController.progress = 0.0f;
         // Decremented first. Update hides backbtn at 0, so the counter does not go below 0 through
         // the UI.
         panelCounter = panelCounter - 1;
