@@ -16,7 +16,7 @@ public class HaitCuttingController : MonoBehaviour
     public Image hairfrontlayer2left;
     public Image hairfrontlayer3left;
 
-    Vector2 hairfront,hairfrontlaye1,hairfrontlaye2,hairfrontlaye3,hairfrontlaye1left,hairfrontlaye2left,hairfrontlaye3left;
+    Vector2 hairfront,layer1Position,layer2Position,layer3Position,layer1LeftPosition,layer2LeftPosition,layer3LeftPosition;
     public GameObject haircutPanel;
     public static bool defaulthair;
     /// <summary>
@@ -30,12 +30,12 @@ public class HaitCuttingController : MonoBehaviour
     void Start()
     {
         hairfront = hair1.transform.position;
-        hairfrontlaye1 = hairfrontlayer1.transform.position;
-        hairfrontlaye2 = hairfrontlayer2.transform.position;
-        hairfrontlaye3 = hairfrontlayer3.transform.position;
-        hairfrontlaye1left = hairfrontlayer1left.transform.position;
-        hairfrontlaye2left = hairfrontlayer2left.transform.position;
-        hairfrontlaye3left = hairfrontlayer3left.transform.position;
+        layer1Position = hairfrontlayer1.transform.position;
+        layer2Position = hairfrontlayer2.transform.position;
+        layer3Position = hairfrontlayer3.transform.position;
+        layer1LeftPosition = hairfrontlayer1left.transform.position;
+        layer2LeftPosition = hairfrontlayer2left.transform.position;
+        layer3LeftPosition = hairfrontlayer3left.transform.position;
     }
     private void OnCollisionStay2D(Collision2D col2d)
     {
@@ -53,7 +53,7 @@ public class HaitCuttingController : MonoBehaviour
         // counts for the whole group.
         if (tagname == "haircutter" )
         {
-            if (position==hairfrontlaye1|| position == hairfrontlaye2|| position == hairfrontlaye3)
+            if (position==layer1Position|| position == layer2Position|| position == layer3Position)
             {
                 hairfrontlayer1.color = Color.black;
                 hairfrontlayer2.color = Color.black;
@@ -63,7 +63,7 @@ public class HaitCuttingController : MonoBehaviour
         }
         if (tagname == "haircutter")
         {
-            if (position == hairfrontlaye1 || position == hairfrontlaye2 || position == hairfrontlaye3)
+            if (position == layer1Position || position == layer2Position || position == layer3Position)
             {
                 // front2 needs the second-layer flag from DragAndDroplevel3. Without it, only
                 // front1 is set for the same touch.
@@ -80,7 +80,7 @@ public class HaitCuttingController : MonoBehaviour
         // needs secndlayerleft.
         if (tagname == "haircutter")
         {
-            if (position == hairfrontlaye1left || position == hairfrontlaye2left || position == hairfrontlaye3left)
+            if (position == layer1LeftPosition || position == layer2LeftPosition || position == layer3LeftPosition)
             {
                 
                     hairfrontlayer1left.color = Color.black;
@@ -92,7 +92,7 @@ public class HaitCuttingController : MonoBehaviour
         }
         if (tagname == "haircutter")
         {
-            if (position == hairfrontlaye1left || position == hairfrontlaye2left || position == hairfrontlaye3left)
+            if (position == layer1LeftPosition || position == layer2LeftPosition || position == layer3LeftPosition)
             {
                 if (DragAndDroplevel3.secndlayerleft == true)
                 {
@@ -122,7 +122,7 @@ public class HaitCuttingController : MonoBehaviour
         }
         if (tagname == "haircutter")
         {
-            if (position == hairfrontlaye1 || position == hairfrontlaye2 || position == hairfrontlaye3)
+            if (position == layer1Position || position == layer2Position || position == layer3Position)
             {
                 hairfrontlayer1.color = Color.red;
                 hairfrontlayer2.color = Color.red;
@@ -133,7 +133,7 @@ public class HaitCuttingController : MonoBehaviour
         // Clears front2 whether or not secndlayer was true, so front2 never outlives the contact.
         if (tagname == "haircutter")
         {
-            if (position == hairfrontlaye1 || position == hairfrontlaye2 || position == hairfrontlaye3)
+            if (position == layer1Position || position == layer2Position || position == layer3Position)
             {
                 
                     hairfrontlayer1.color = Color.red;
@@ -145,7 +145,7 @@ public class HaitCuttingController : MonoBehaviour
         }
         if (tagname == "haircutter")
         {
-            if (position == hairfrontlaye1left || position == hairfrontlaye2left || position == hairfrontlaye3left)
+            if (position == layer1LeftPosition || position == layer2LeftPosition || position == layer3LeftPosition)
             {
 
                 hairfrontlayer1left.color = Color.red;

@@ -84,10 +84,10 @@ public class dressup : MonoBehaviour
         add += 1;
     }
     //Select Hair
-    public void HairChange(int hireno)
+    public void HairChange(int hairno)
     {
         hairfinal = true;
-        hairgirl.overrideSprite = hairs[hireno];
+        hairgirl.overrideSprite = hairs[hairno];
         Debug.Log(hairfinal);
         hairpenel.SetActive(false);
         source.PlayOneShot(voiceover[Random.Range(0, voiceover.Length)]);
